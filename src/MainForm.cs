@@ -3,6 +3,7 @@ namespace FLinkIpFinder
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;
+    using System.Configuration;
     using System.Diagnostics;
     using System.Drawing;
     using System.Linq;
@@ -408,10 +409,11 @@ namespace FLinkIpFinder
                 searchForAll = true;
             }
 
-            // The default device address is pinged once with a very short timeout before the scan,
-            // so a device still at that address can show up in the table.
+            // The default device address, read from the setting DefaultDeviceIpAddress, is pinged
+            // once with a very short timeout before the scan, so a device still at that address can
+            // show up in the table.
             var ping = new Ping();
-            var defaultDeviceIpAddress = new IPAddress(new byte[] { 192, 168, 1, 200 });
+            var defaultDeviceIpAddress = IPAddress.Parse(ConfigurationManager.AppSettings["DefaultDeviceIpAddress"]);
             ping.Send(defaultDeviceIpAddress, 2);
 
             // calculate the network range
