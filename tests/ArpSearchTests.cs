@@ -4,6 +4,7 @@ namespace FLinkIpFinder.Tests
     using System.Collections.Generic;
     using System.IO;
     using System.Linq;
+    using System.Reflection;
     using System.Windows.Forms;
     using Microsoft.Win32;
     using Xunit;
@@ -24,13 +25,25 @@ namespace FLinkIpFinder.Tests
         private readonly List<string> statuses = new List<string>();
 
         /// <summary>
+        /// How many devices the list held when the status last showed the search's progress.
+        /// </summary>
+        private int listedWhileSearching;
+
+        /// <summary>
         /// Opens the main form on the test LAN's PC.
         /// </summary>
         public ArpSearchTests()
         {
             Driver.AssertInTestLan();
             this.form = Driver.Open();
-            this.Status.TextChanged += (sender, e) => this.statuses.Add(this.Status.Text);
+            this.Status.TextChanged += (sender, e) =>
+            {
+                this.statuses.Add(this.Status.Text);
+                if (this.Status.Text.StartsWith("Searching "))
+                {
+                    this.listedWhileSearching = this.Results.Items.Count;
+                }
+            };
         }
 
         /// <summary>
@@ -75,6 +88,7 @@ namespace FLinkIpFinder.Tests
                 new[] { "10.77.0.12 8c-92-36-00-00-03", "10.77.0.5 8c-92-36-00-00-01", "10.77.0.9 8c-92-36-00-00-02" },
                 this.Search(string.Empty));
             Assert.Contains("Searching 50%", this.statuses);
+            Assert.Equal(3, this.listedWhileSearching);
             Assert.Equal("Ready", this.Status.Text);
         }
 
@@ -135,6 +149,25 @@ namespace FLinkIpFinder.Tests
 
             Assert.Equal("http://10.77.0.5\n", File.ReadAllText(log));
             Assert.Empty(this.Results.SelectedItems);
+        }
+
+        /// <summary>
+        /// Where the browser fails to start, the address stays selected, and Ctrl+C copies it.
+        /// </summary>
+        [Fact]
+        public void CtrlCCopiesTheSelectedAddress()
+        {
+            Registry.ClassesRoot.CreateSubKey(@"HTTP\shell\open\command").SetValue(null, "/nonexistent/browser.exe");
+            var text = new string[1];
+            this.Search(string.Empty);
+            Driver.CloseMessageBox(text);
+
+            this.Results.Items["10.77.0.9"].Selected = true;
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(this.Results, new object[] { new KeyEventArgs(Keys.Control | Keys.C) });
+
+            Assert.StartsWith("Start of default browser failed.", text[0]);
+            Assert.Equal("10.77.0.9", Clipboard.GetText());
         }
 
         /// <summary>

@@ -15,12 +15,11 @@ namespace FLinkIpFinder.Tests
     {
         /// <summary>
         /// Acts on the first shown form that matches, from a timer that the running message loop
-        /// (a modal dialog or Application.Run) ticks.
+        /// (a modal dialog, or DoEvents) ticks.
         /// </summary>
         /// <param name="match">which form to act on.</param>
         /// <param name="act">what to do with it.</param>
-        /// <returns>The timer, which a test disposes when no form may come.</returns>
-        public static IDisposable WhenOpen(Func<Form, bool> match, Action<Form> act)
+        public static void WhenOpen(Func<Form, bool> match, Action<Form> act)
         {
             var timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (sender, e) =>
@@ -33,26 +32,15 @@ namespace FLinkIpFinder.Tests
                 }
             };
             timer.Start();
-            return timer;
-        }
-
-        /// <summary>
-        /// Clicks a button of the licence dialog once it is open.
-        /// </summary>
-        /// <param name="buttonName">buttonAccept or buttonDecline.</param>
-        public static void AnswerLicense(string buttonName)
-        {
-            WhenOpen(form => form is EulaForm, form => Find<Button>(form, buttonName).PerformClick());
         }
 
         /// <summary>
         /// Closes the next message box and returns its text through the given cell.
         /// </summary>
         /// <param name="text">receives the text of the message box.</param>
-        /// <returns>The timer that waits for the message box.</returns>
-        public static IDisposable CloseMessageBox(string[] text)
+        public static void CloseMessageBox(string[] text)
         {
-            return WhenOpen(
+            WhenOpen(
                 form => form.GetType().Name == "MessageBoxForm",
                 form =>
                 {
@@ -62,16 +50,16 @@ namespace FLinkIpFinder.Tests
         }
 
         /// <summary>
-        /// Shows the main form, which opens behind its licence dialog, and accepts the licence.
+        /// Shows the main form, which opens behind its licence dialog, and answers the dialog.
         /// </summary>
-        /// <returns>The shown main form.</returns>
-        public static MainForm Open()
+        /// <param name="buttonName">buttonAccept or buttonDecline.</param>
+        /// <returns>The main form.</returns>
+        public static MainForm Open(string buttonName = "buttonAccept")
         {
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-            AnswerLicense("buttonAccept");
+            WhenOpen(form => form is EulaForm, form => Find<Button>(form, buttonName).PerformClick());
             var mainForm = new MainForm();
             mainForm.Show();
-            Assert.True(mainForm.Visible);
             return mainForm;
         }
 

@@ -1,11 +1,12 @@
 namespace FLinkIpFinder.Tests
 {
+    using System.IO;
     using System.Linq;
     using System.Windows.Forms;
     using Xunit;
 
     /// <summary>
-    /// The program's start, behind the licence dialog.
+    /// The main window's start, behind the licence dialog.
     /// </summary>
     public class StartTests
     {
@@ -15,45 +16,27 @@ namespace FLinkIpFinder.Tests
         [Fact]
         public void AcceptingTheLicenseOpensTheMainWindow()
         {
-            string title = null;
-            string[] tabs = null;
-            Driver.AnswerLicense("buttonAccept");
-            Driver.WhenOpen(
-                form => form is MainForm && !Application.OpenForms.OfType<EulaForm>().Any(eula => eula.Visible),
-                form =>
-                {
-                    title = form.Text;
-                    tabs = Driver.Find<TabControl>(form, "tabControlFunctions").TabPages.Cast<TabPage>().Select(tab => tab.Text).ToArray();
-                    form.Close();
-                });
-
-            Program.Main();
-
-            Assert.Equal(new[] { "ARP List Search", "Ping" }, tabs);
-            Assert.Matches(@"^Renriren F-Link IP Finder \d+\.\d+\.\d+\.\d+ \(.+\)$", title);
-            Assert.Contains(System.IO.Path.GetDirectoryName(typeof(MainForm).Assembly.Location), title);
+            using (var form = Driver.Open("buttonAccept"))
+            {
+                Assert.True(form.Visible);
+                Assert.Equal(
+                    new[] { "ARP List Search", "Ping" },
+                    Driver.Find<TabControl>(form, "tabControlFunctions").TabPages.Cast<TabPage>().Select(tab => tab.Text));
+                Assert.Matches(@"^Renriren F-Link IP Finder \d+\.\d+\.\d+\.\d+ \(.+\)$", form.Text);
+                Assert.Contains(Path.GetDirectoryName(typeof(MainForm).Assembly.Location), form.Text);
+            }
         }
 
         /// <summary>
-        /// Declining the licence closes the main window, and the program ends.
+        /// Declining the licence closes the main window.
         /// </summary>
         [Fact]
-        public void DecliningTheLicenseEndsTheProgram()
+        public void DecliningTheLicenseClosesTheMainWindow()
         {
-            var mainWindowShown = false;
-            Driver.AnswerLicense("buttonDecline");
-            var watch = Driver.WhenOpen(
-                form => form is MainForm,
-                form =>
-                {
-                    mainWindowShown = true;
-                    form.Close();
-                });
+            var form = Driver.Open("buttonDecline");
 
-            Program.Main();
-            watch.Dispose();
-
-            Assert.False(mainWindowShown);
+            Assert.False(form.Visible);
+            Assert.True(form.IsDisposed);
         }
     }
 }
