@@ -106,8 +106,11 @@ namespace FLinkIpFinder
                     // adds one row.
                     for (int i = 0; i < 3; i++)
                     {
-                        Ping ping = new Ping();
-                        PingReply pingReply = ping.Send(ipAddress, 100);
+                        PingReply pingReply;
+                        using (Ping ping = new Ping())
+                        {
+                            pingReply = ping.Send(ipAddress, 100);
+                        }
 
                         // A reply without an address gets a row marked "No reply" so each attempt
                         // stays visible.
@@ -367,6 +370,10 @@ namespace FLinkIpFinder
             {
                 MessageBox.Show("Start of default browser failed.\n" + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+            finally
+            {
+                process.Close();
+            }
         }
 
         /// <summary>
@@ -499,9 +506,9 @@ namespace FLinkIpFinder
                 }
 
                 // Integer division keeps the percentage between 0 and 99 during the loop; for 256
-                // addresses, i = 128 reports 50. The same list instance is passed each time and is
-                // read on the UI thread.
-                this.backgroundWorker.ReportProgress((i * 100) / ipAddressList.Count, arpValuesList);
+                // addresses, i = 128 reports 50. A copy of the list is passed each time, so the UI
+                // thread never reads the list that this thread adds to.
+                this.backgroundWorker.ReportProgress((i * 100) / ipAddressList.Count, arpValuesList.ToList());
 
                 // With a single entered address the search stops once a match is found at an
                 // address other than the default device address; the prefix search always runs

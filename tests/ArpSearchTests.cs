@@ -2,6 +2,8 @@ namespace FLinkIpFinder.Tests
 {
     using System;
     using System.Collections.Generic;
+    using System.ComponentModel;
+    using System.Diagnostics;
     using System.IO;
     using System.Linq;
     using System.Reflection;
@@ -79,17 +81,29 @@ namespace FLinkIpFinder.Tests
         }
 
         /// <summary>
-        /// A search with an empty box lists the F-Link devices and no other host.
+        /// A search with an empty box lists the F-Link devices and no other host; each list that a
+        /// progress report hands to the UI thread stays as it was handed on.
         /// </summary>
         [Fact]
         public void SearchForAllListsEveryDeviceAndNoOtherHost()
         {
+            Process.Start("ip", "neigh flush dev eth0").WaitForExit();
+            var handedOn = new List<KeyValuePair<List<string[]>, int>>();
+            var worker = (BackgroundWorker)typeof(MainForm).GetField("backgroundWorker", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(this.form);
+            worker.ProgressChanged += (sender, e) =>
+            {
+                var list = (List<string[]>)e.UserState;
+                handedOn.Add(new KeyValuePair<List<string[]>, int>(list, list.Count));
+            };
+
             Assert.Equal(
                 new[] { "10.77.0.12 8c-92-36-00-00-03", "10.77.0.5 8c-92-36-00-00-01", "10.77.0.9 8c-92-36-00-00-02" },
                 this.Search(string.Empty));
             Assert.Contains("Searching 50%", this.statuses);
             Assert.Equal(3, this.listedWhileSearching);
             Assert.Equal("Ready", this.Status.Text);
+            Assert.Contains(handedOn, report => report.Value < 3);
+            Assert.All(handedOn, report => Assert.Equal(report.Value, report.Key.Count));
         }
 
         /// <summary>
