@@ -401,7 +401,7 @@ namespace FLinkIpFinder
         /// <param name="e">event arguments.</param>
         private void BackgroundWorkerDoWork(object sender, DoWorkEventArgs e)
         {
-            var dispereFLInkFound = false;
+            var fLinkFound = false;
             var searchForAll = false;
             var macAddress = e.Argument as string;
             var arpValuesList = new List<String[]>();
@@ -500,7 +500,7 @@ namespace FLinkIpFinder
                                 arpValuesList.Add(arpValues);
                             }
 
-                            dispereFLInkFound = !defaultDeviceIpAddress.ToString().Equals(arpValues[0]);
+                            fLinkFound = !defaultDeviceIpAddress.ToString().Equals(arpValues[0]);
                         }
                     }
                 }
@@ -513,7 +513,7 @@ namespace FLinkIpFinder
                 // With a single entered address the search stops once a match is found at an
                 // address other than the default device address; the prefix search always runs
                 // through the whole range.
-                if (!searchForAll && dispereFLInkFound)
+                if (!searchForAll && fLinkFound)
                 {
                     break;
                 }
