@@ -613,9 +613,9 @@ namespace FLinkIpFinder
                             // opens that address in the browser.
                             item.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Underline);
 
-                            var item2 = item.SubItems.Add(arpValues[1]);
-                            item2.ForeColor = Color.Black;
-                            item2.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular);
+                            var macAddressSubItem = item.SubItems.Add(arpValues[1]);
+                            macAddressSubItem.ForeColor = Color.Black;
+                            macAddressSubItem.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular);
 
                             this.listViewIpMacResults.Update();
                         }
